@@ -3,7 +3,6 @@ using System.Resources;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -11,12 +10,8 @@ using Microsoft.Xna.Framework.Media;
 using System.Threading;
 using ProjectMercury;
 using ProjectMercury.Renderers;
-using ProjectMercury.Emitters;
 using System.IO.IsolatedStorage;
-using Microsoft.Advertising.Mobile;
-using Microsoft.Advertising.Mobile.Common;
 using Microsoft.Advertising.Mobile.Xna;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Devices;
 
 
@@ -34,8 +29,8 @@ namespace Presssure
         splash Splash = new splash();
         SaveGame SaveGamInst = new SaveGame();
         MenuScreen Menu = new MenuScreen();
-        main Main = new main();
-        Tut Tutinst = new Tut();
+        GameplayScreen Main = new GameplayScreen();
+        TutorialScreen Tutinst = new TutorialScreen();
 
         bool menutouch = false;
 
@@ -128,9 +123,9 @@ namespace Presssure
         {
             Menu = new MenuScreen();
             Splash = new splash();
-            Main = new main();
+            Main = new GameplayScreen();
             SaveGamInst = new SaveGame();
-            Tutinst = new Tut();
+            Tutinst = new TutorialScreen();
 
             SaveGamInst.Load();
             SaveGamInst.Load2();
