@@ -1087,7 +1087,7 @@ namespace Presssure
 
                         if (mousestate.X > 10 && mousestate.X < 700 && mousestate.Y > 420 && mousestate.Y < 450)
                         {
-                            if (Menu.Unlock13)
+                            if (Menu.Unlock14)
                             {
                                 Menu.PoemNumber = 14;
                             }
@@ -2342,6 +2342,13 @@ namespace Presssure
             if (Main.IntLevel >= 10)
             {
                 SaveGamInst.Trophy13Unlocked = 1;
+            }
+
+            // Completing every other objective earns the last trophy.
+            if (Menu.Unlock1 && Menu.Unlock2 && Menu.Unlock3 && Menu.Unlock4 && Menu.Unlock5 && Menu.Unlock6 && Menu.Unlock7 &&
+                Menu.Unlock8 && Menu.Unlock9 && Menu.Unlock10 && Menu.Unlock11 && Menu.Unlock12 && Menu.Unlock13)
+            {
+                SaveGamInst.Trophy14Unlocked = 1;
             }
 
 

@@ -49,10 +49,17 @@ namespace Pressure.Tests
             return game;
         }
 
+        /// <summary>
+        /// Runs frames as the game's own loop does: the window's events are read, then one
+        /// Update and one Draw.
+        /// </summary>
         public static void Frames(Game1 game, int count)
         {
+            object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            MethodInfo readEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < count; i++)
             {
+                readEvents.Invoke(platform, null);
                 game.Tick();
             }
         }
