@@ -42,7 +42,7 @@ namespace Pressure.Tests
         public static Game1 Start()
         {
             Game1 game = new Game1();
-            object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            object platform = Platform(game);
             platform.GetType().GetProperty("IsActive").SetValue(platform, true);
             game.IsFixedTimeStep = false;
             game.RunOneFrame();
@@ -55,13 +55,58 @@ namespace Pressure.Tests
         /// </summary>
         public static void Frames(Game1 game, int count)
         {
-            object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            object platform = Platform(game);
             MethodInfo readEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < count; i++)
             {
                 readEvents.Invoke(platform, null);
                 game.Tick();
             }
+        }
+
+        /// <summary>
+        /// Lets the splash pass and shows the box menu once its buttons take clicks.
+        /// </summary>
+        public static MenuScreen OpenBoxMenu(Game1 game)
+        {
+            Get<splash>(game, "Splash").shiprec3.X = 1000;
+            MenuScreen menu = Get<MenuScreen>(game, "Menu");
+            menu.MenuTick = 2;
+            Frames(game, 75);
+            return menu;
+        }
+
+        /// <summary>
+        /// Starts a game from the box menu's row at y, skips the level's opening overlay so the
+        /// boxes take taps, and stops the boxes' own counting, so a test sets what they show.
+        /// </summary>
+        public static GameplayScreen Play(Game1 game, int y)
+        {
+            OpenBoxMenu(game);
+            Click(game, 300, y);
+            GameplayScreen main = Get<GameplayScreen>(game, "Main");
+            main.NumBoxCol.A = main.NumBoxCol2.A = main.NumBoxCol3.A = 250;
+            main.LevelEndTick = 327;
+            main.OverLayTick = 328;
+            Array.Fill(BoxTimers(main), int.MaxValue);
+            Frames(game, 1);
+            return main;
+        }
+
+        /// <summary>
+        /// How many frames each box waits between steps.
+        /// </summary>
+        public static int[] BoxTimers(GameplayScreen main)
+        {
+            return (int[])typeof(GameplayScreen).GetField("GameTimer2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        /// <summary>
+        /// The screen point of a box in the 4 by 3 grid.
+        /// </summary>
+        public static void TapBox(Game1 game, int box)
+        {
+            Click(game, 95 + box % 4 * 150, 95 + box / 4 * 120);
         }
 
         public static T Get<T>(Game1 game, string field)
@@ -103,6 +148,17 @@ namespace Pressure.Tests
             Frames(game, 1);
             keys.Remove(key);
             Frames(game, 1);
+        }
+
+        public static bool Exiting(Game1 game)
+        {
+            object platform = Platform(game);
+            return (int)platform.GetType().GetField("_isExiting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(platform) > 0;
+        }
+
+        private static object Platform(Game1 game)
+        {
+            return typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
         }
 
         private static void Xdotool(string arguments)

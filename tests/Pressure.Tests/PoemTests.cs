@@ -71,5 +71,79 @@ namespace Pressure.Tests
                 Assert.Equal("Complete all objectives", menu.LockedString);
             }
         }
+
+        [Fact]
+        public void LockedRowsShowTheirGoalAndOpenRowsTheirPageUntilAClick()
+        {
+            GameDriver.ClearProgress();
+            using (Game1 game = GameDriver.Start())
+            {
+                MenuScreen menu = OpenPoemList(game);
+                GameDriver.Click(game, 100, 105);
+                Assert.Equal(3, menu.PoemLockedNumber);
+                Assert.Equal("Score 5000 in normal or hard", menu.LockedString);
+                GameDriver.Frames(game, 15);
+                GameDriver.Click(game, 100, 105);
+                Assert.Equal(0, menu.PoemLockedNumber);
+
+                GameDriver.Get<SaveGame>(game, "SaveGamInst").UnlockNormal = 1;
+                GameDriver.Frames(game, 2);
+                Assert.Equal(1, menu.TotalTrophyCount);
+                GameDriver.Click(game, 100, 45);
+                Assert.Equal(1, menu.PoemNumber);
+                GameDriver.Click(game, 100, 45);
+                Assert.Equal(1, menu.PoemNumber);
+                GameDriver.Frames(game, 63);
+                GameDriver.Click(game, 100, 45);
+                Assert.Equal(0, menu.PoemNumber);
+            }
+        }
+
+        /// <summary>
+        /// The trophies from 6 to 13 that UnlocksFunction awards for one moment of a game.
+        /// </summary>
+        private static string Earned(Game1 game, int levelEndFade, int level, int clicks, int bombs, int ones, int score, bool hard)
+        {
+            SaveGame progress = new SaveGame();
+            GameDriver.Set(game, "SaveGamInst", progress);
+            GameplayScreen main = GameDriver.Get<GameplayScreen>(game, "Main");
+            main.LevelEndCol.A = (byte)levelEndFade;
+            main.IntLevel = level;
+            main.ClickCount = clicks;
+            main.BombClick = bombs;
+            main.OneClicks = ones;
+            main.score = score;
+            main.Hard = hard;
+            game.UnlocksFunction();
+            int[] flags = { progress.Trophy6Unlocked, progress.Trophy7Unlocked, progress.Trophy8Unlocked, progress.Trophy9Unlocked,
+                progress.Trophy10Unlocked, progress.Trophy11Unlocked, progress.Trophy12Unlocked, progress.Trophy13Unlocked };
+            string earned = "";
+            for (int i = 0; i < flags.Length; i++)
+            {
+                earned += flags[i] == 1 ? " " + (i + 6) : "";
+            }
+            return earned.Trim();
+        }
+
+        [Fact]
+        public void TrophiesSixToThirteenFollowTheirRules()
+        {
+            GameDriver.ClearProgress();
+            using (Game1 game = GameDriver.Start())
+            {
+                Assert.Equal("6", Earned(game, 220, 2, 100, 0, 0, 0, false));
+                Assert.Equal("", Earned(game, 220, 2, 110, 0, 0, 0, false));
+                Assert.Equal("", Earned(game, 250, 2, 100, 0, 0, 0, false));
+                Assert.Equal("7", Earned(game, 220, 3, 150, 0, 0, 0, false));
+                Assert.Equal("8", Earned(game, 220, 4, 150, 0, 0, 0, false));
+                Assert.Equal("9", Earned(game, 220, 6, 200, 5, 0, 0, false));
+                Assert.Equal("10", Earned(game, 220, 5, 200, 0, 20, 0, false));
+                Assert.Equal("", Earned(game, 0, 5, 200, 5, 20, 0, false));
+                Assert.Equal("11", Earned(game, 0, 5, 200, 0, 0, -10, false));
+                Assert.Equal("12", Earned(game, 0, 7, 200, 0, 0, 0, true));
+                Assert.Equal("", Earned(game, 0, 7, 200, 0, 0, 0, false));
+                Assert.Equal("12 13", Earned(game, 0, 10, 200, 0, 0, 0, true));
+            }
+        }
     }
 }
