@@ -1120,7 +1120,7 @@ namespace Presssure
                     // just dismisses the prompt.
                     if (mousestate.X > 0 && mousestate.X < 480)
                     {
-                        if (mousestate.Y > 400 && mousestate.Y < 900)
+                        if (mousestate.Y > 0 && mousestate.Y < 480)
                         {
                             if (!IsMediaPlayer && ShowMusicSwitch)
                             {

@@ -35,6 +35,25 @@ namespace Pressure.Tests
         }
 
         [Fact]
+        public void TheMusicPromptsYesStartsTheGameMusicAndNoOnlyClosesIt()
+        {
+            GameDriver.ClearProgress();
+            using (Game1 game = GameDriver.Start())
+            {
+                game.IsMediaPlayer = false;
+                game.PlayMusic = false;
+                GameDriver.Click(game, 350, 250);
+                Assert.False(game.ShowMusicSwitch);
+                Assert.False(game.PlayMusic);
+
+                game.ShowMusicSwitch = true;
+                GameDriver.Click(game, 90, 250);
+                Assert.False(game.ShowMusicSwitch);
+                Assert.True(game.PlayMusic);
+            }
+        }
+
+        [Fact]
         public void FTogglesFullScreenAndTheRenderTargetSize()
         {
             GameDriver.ClearProgress();
