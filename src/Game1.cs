@@ -528,7 +528,7 @@ namespace Presssure
             }
 
             // Leaving a running game marks it over, resets it and returns to the box menu.
-            if (MainGame)
+            else if (MainGame)
             {
                 Main.GameOver = true;
 
@@ -541,9 +541,9 @@ namespace Presssure
             }
 
             // In the tutorial, back goes one page earlier, and stepping before page 0 closes it.
-            // Otherwise the final branch runs on whatever MenuTick the earlier branches left, so 2
-            // becomes 1 and 5 stays 5.
-            if (ShowTut)
+            // Otherwise, when no branch above has moved it, MenuTick steps back one screen below
+            // 5: the box menu (2) goes to the title (1), and a finished game (3) to the box menu.
+            else if (ShowTut)
             {
                 Tutinst.TutTick--;
                 if (Tutinst.TutTick < 0)

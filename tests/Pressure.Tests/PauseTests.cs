@@ -50,8 +50,7 @@ namespace Pressure.Tests
                 GameDriver.Click(game, 400, 357);
                 Assert.False(game.Paused);
                 Assert.False(GameDriver.Get<bool>(game, "MainGame"));
-                // Leaving a game goes back through the title, one click before the box menu.
-                Assert.Equal(1, GameDriver.Get<MenuScreen>(game, "Menu").MenuTick);
+                Assert.Equal(2, GameDriver.Get<MenuScreen>(game, "Menu").MenuTick);
             }
         }
     }
