@@ -282,12 +282,13 @@ namespace Presssure
             }
 
             // The render target is rebuilt once after a mode change. When FullScreenToggle is true
-            // it is 800x600, otherwise 800x480. If creation throws, the previous target stays in
-            // use.
+            // it is 800x600, otherwise 800x480. The previous target is released once the new one
+            // is made; if creation throws, the previous target stays in use.
             if (ToggleTick <= 1)
             {
                 try
                 {
+                    RenderTarget2D previousTarget = renderTarget;
                     if (FullScreenToggle)
                     {
                         renderTarget = new RenderTarget2D(GraphicsDevice, 800, 600, false,
@@ -298,6 +299,10 @@ namespace Presssure
                     {
                         renderTarget = new RenderTarget2D(GraphicsDevice, 800, 480, false,
                             GraphicsDevice.PresentationParameters.BackBufferFormat, DepthFormat.None);
+                    }
+                    if (previousTarget != null)
+                    {
+                        previousTarget.Dispose();
                     }
                 }
                 catch
