@@ -14,8 +14,8 @@ namespace Presssure
     {
         public void Save()
         {
-            // This store is not disposed, unlike the one in Load.
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            // The store is disposed when Save returns, as the one in Load is.
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             // CreateFile truncates any existing score file, so the new 4 bytes fully replace the
             // old value.
@@ -109,7 +109,7 @@ namespace Presssure
                
             }
             {
-                IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+                using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
                 // FileMode.Create also truncates, so the delete above only matters if the old file
                 // cannot be overwritten in place.
@@ -132,25 +132,32 @@ namespace Presssure
         }
         public void Load2()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
 
             if (store.FileExists(SAVEFILENAME2))
             {
 
-                // The stream is opened without a using block. It is released only when Close on
-                // the reader succeeds, so if ReadString throws, the file stays open.
+                // The stream is opened without a using block. Close on the reader releases it,
+                // also after a failed read.
                 IsolatedStorageFileStream list = new IsolatedStorageFileStream(SAVEFILENAME2, FileMode.Open, store);
 
                 BinaryReader r = new BinaryReader(list);
-                // A file that is empty or cut short makes ReadString throw EndOfStreamException.
-                HighName = r.ReadString();
+                // A file that is empty or cut short makes ReadString throw EndOfStreamException,
+                // and HighName then keeps its old value.
+                try
+                {
+                    HighName = r.ReadString();
+                }
+                catch (EndOfStreamException)
+                {
+                }
                 r.Close();
             }
         }
         public void NormalSave()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             // This works like Save, but for the normal-mode best score.
             using (IsolatedStorageFileStream stream = store.CreateFile(NORMALSAVEFILENAME))
@@ -189,7 +196,7 @@ namespace Presssure
         }
         public void HardSave()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             // This works like Save, but for the hard-mode best score.
             using (IsolatedStorageFileStream stream = store.CreateFile(HCSAVEFILENAME))
@@ -241,7 +248,7 @@ namespace Presssure
 
             }
             {
-                IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+                using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
                 using (FileStream file = store.OpenFile(HCSAVEFILENAME2, FileMode.Create))
                 {
@@ -260,18 +267,24 @@ namespace Presssure
         }
         public void HCLoad2()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
 
             if (store.FileExists(HCSAVEFILENAME2))
             {
 
-                // As in Load2, the stream is released only when the reader's Close succeeds.
+                // As in Load2, the reader's Close releases the stream, also after a failed read.
                 IsolatedStorageFileStream list = new IsolatedStorageFileStream(HCSAVEFILENAME2, FileMode.Open, store);
 
                 BinaryReader r = new BinaryReader(list);
                 // An empty or truncated file throws here, and HCHighName then keeps its old value.
-                HCHighName = r.ReadString();
+                try
+                {
+                    HCHighName = r.ReadString();
+                }
+                catch (EndOfStreamException)
+                {
+                }
                 r.Close();
             }
         }
@@ -280,7 +293,7 @@ namespace Presssure
         /// </summary>
         public void UnlockNormalSave()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(UNLOCKNORMAL))
             {
@@ -325,7 +338,7 @@ namespace Presssure
         /// </summary>
         public void UnlockHardSave()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(UNLOCKHARD))
             {
@@ -374,7 +387,7 @@ namespace Presssure
         /// </summary>
         public void Trophy6Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY6FILENAME))
             {
@@ -418,7 +431,7 @@ namespace Presssure
         }
         public void Trophy7Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY7FILENAME))
             {
@@ -459,7 +472,7 @@ namespace Presssure
         }
         public void Trophy8Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY8FILENAME))
             {
@@ -500,7 +513,7 @@ namespace Presssure
         }
         public void Trophy9Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY9FILENAME))
             {
@@ -541,7 +554,7 @@ namespace Presssure
         }
         public void Trophy10Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY10FILENAME))
             {
@@ -582,7 +595,7 @@ namespace Presssure
         }
         public void Trophy11Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY11FILENAME))
             {
@@ -623,7 +636,7 @@ namespace Presssure
         }
         public void Trophy12Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY12FILENAME))
             {
@@ -664,7 +677,7 @@ namespace Presssure
         }
         public void Trophy13Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY13FILENAME))
             {
@@ -705,7 +718,7 @@ namespace Presssure
         }
         public void Trophy14Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY14FILENAME))
             {
@@ -751,7 +764,7 @@ namespace Presssure
         /// </summary>
         public void VolumeSave()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(VOLUMEFILENAME))
             {

@@ -52,6 +52,7 @@ namespace Pressure.Tests
             IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
             store.CreateFile("Pressure.Score").Dispose();
             store.CreateFile("Pressure.Volume2").Dispose();
+            store.CreateFile("Pressure.Name").Dispose();
             using (Game1 game = GameDriver.Start())
             {
                 SaveGame progress = GameDriver.Get<SaveGame>(game, "SaveGamInst");
