@@ -762,7 +762,7 @@ namespace Presssure
                 NumBoxCol.A = 0;
                 NumBoxCol2.A = 0;
                 NumBoxCol3.A = 0;
-                for (int a = 1; a < 12; a++)
+                for (int a = 0; a < 12; a++)
                 {
                     NumberBoxHit[a] = false;
                 }
@@ -966,8 +966,8 @@ namespace Presssure
                    
 
                     
-                    UnlockColor.A += 8;
-                    UnlockColor2.A += 8;
+                    if (UnlockColor.A < 248) { UnlockColor.A += 8; }
+                    if (UnlockColor2.A < 248) { UnlockColor2.A += 8; }
 
                     if(Normal2 == true && (IntLevel == 4 ) && Normal != true && Hard != true)
                     {

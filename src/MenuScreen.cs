@@ -427,12 +427,12 @@ namespace Presssure
                     SpinVec[i].Y = randomiser(450, 1000, seed);
                     // randomiser reseeds on every call, so the seed is nudged between draws.
                     // Otherwise X, digit and scale would all repeat the same sequence.
-                    seed += i;
+                    seed += i + 1;
                     SpinVec[i].X = randomiser(1, 750, seed);
-                    seed += i;
+                    seed += i + 1;
                     SpinNum[i] = randomiser(1, 10, seed);
                     Rotate[i] = 0.5f;
-                    seed += i;
+                    seed += i + 1;
                     scale[i] = randomiser(1, 4, seed);
                     // Larger numbers are drawn brighter, and further down they rise faster and
                     // spin slower. Scale 1 moves 2 px and 0.3 rad per frame, while scale 3 moves 6
@@ -478,7 +478,7 @@ namespace Presssure
                 }
                 i++;
                 spritebatch.End();
-            } while (i <= 50);
+            } while (i < 50);
             // Keeps the seed bounded, wrapping it to 1 once it passes 50000.
             seed++;
             if (seed > 50000)
