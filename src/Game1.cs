@@ -131,7 +131,7 @@ namespace Presssure
             SaveGamInst.Load2();
             SaveGamInst.HardLoad();
             SaveGamInst.HCLoad2();
-            SaveGamInst.UnlocHardkLoad();
+            SaveGamInst.UnlockHardLoad();
             SaveGamInst.UnlockNormalLoad();
             SaveGamInst.NormalLoad();
             SaveGamInst.Trophy6Load();

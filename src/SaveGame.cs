@@ -360,7 +360,7 @@ namespace Presssure
         /// Reads UNLOCKHARD back into UnlockHard. A missing or empty file leaves the field as it
         /// is.
         /// </summary>
-        public void UnlocHardkLoad()
+        public void UnlockHardLoad()
         {
             using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain())
             {
