@@ -128,9 +128,9 @@ namespace Presssure
             Tutinst = new TutorialScreen();
 
             SaveGamInst.Load();
-            SaveGamInst.Load2();
+            SaveGamInst.NameLoad();
             SaveGamInst.HardLoad();
-            SaveGamInst.HCLoad2();
+            SaveGamInst.HCNameLoad();
             SaveGamInst.UnlockHardLoad();
             SaveGamInst.UnlockNormalLoad();
             SaveGamInst.NormalLoad();
@@ -490,9 +490,9 @@ namespace Presssure
             }
 
             SaveGamInst.Save();
-            SaveGamInst.Save2();
+            SaveGamInst.NameSave();
             SaveGamInst.HardSave();
-            SaveGamInst.HCSave2();
+            SaveGamInst.HCNameSave();
             SaveGamInst.UnlockHardSave();
 
             SaveGamInst.UnlockNormalSave();
@@ -1285,9 +1285,9 @@ namespace Presssure
                                 if (mousestate.Y > 30 && mousestate.Y < 100)
                                 {
                                     SaveGamInst.Save();
-                                    SaveGamInst.Save2();
+                                    SaveGamInst.NameSave();
                                     SaveGamInst.HardSave();
-                                    SaveGamInst.HCSave2();
+                                    SaveGamInst.HCNameSave();
                                     SaveGamInst.UnlockHardSave();
 
                                     SaveGamInst.UnlockNormalSave();

@@ -79,9 +79,9 @@ namespace Presssure
         /// </summary>
         public string VOLUMEFILENAME = "Pressure.Volume2";
         public string SAVEFILENAME = "Pressure.Score";
-        public string SAVEFILENAME2 = "Pressure.Name";
+        public string NAMEFILENAME = "Pressure.Name";
         public string HCSAVEFILENAME = "HCPressure.Score";
-        public string HCSAVEFILENAME2 = "HCPressure.Name";
+        public string HCNAMEFILENAME = "HCPressure.Name";
         public string NORMALSAVEFILENAME = "NormalPressure.Score";
         public string UNLOCKNORMAL = "UNLOCKNORMAL2.Save";
         public string UNLOCKHARD = "HardUnlock2.Save";
@@ -94,7 +94,7 @@ namespace Presssure
         public string TROPHY12FILENAME = "Trophy12.Save";
         public string TROPHY13FILENAME = "Trophy13.Save";
         public string TROPHY14FILENAME = "Trophy14.Save";
-        public void Save2()
+        public void NameSave()
         {
            
             // The existing name file is removed inside a store that is disposed first. A second
@@ -102,9 +102,9 @@ namespace Presssure
             using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain())
             {
 
-                if (store.FileExists(SAVEFILENAME2))
+                if (store.FileExists(NAMEFILENAME))
                 {
-                    store.DeleteFile(SAVEFILENAME2);
+                    store.DeleteFile(NAMEFILENAME);
                 }
                
             }
@@ -113,10 +113,10 @@ namespace Presssure
 
                 // FileMode.Create also truncates, so the delete above only matters if the old file
                 // cannot be overwritten in place.
-                using (FileStream file = store.OpenFile(SAVEFILENAME2, FileMode.Create))
+                using (FileStream file = store.OpenFile(NAMEFILENAME, FileMode.Create))
                 {
 
-                    // Write prefixes the string with its length, so Load2 must read it back with
+                    // Write prefixes the string with its length, so NameLoad must read it back with
                     // ReadString.
                     BinaryWriter w = new BinaryWriter(file);
                     w.Write(HighName);
@@ -130,17 +130,17 @@ namespace Presssure
 
 
         }
-        public void Load2()
+        public void NameLoad()
         {
             using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
 
-            if (store.FileExists(SAVEFILENAME2))
+            if (store.FileExists(NAMEFILENAME))
             {
 
                 // The stream is opened without a using block. Close on the reader releases it,
                 // also after a failed read.
-                IsolatedStorageFileStream list = new IsolatedStorageFileStream(SAVEFILENAME2, FileMode.Open, store);
+                IsolatedStorageFileStream list = new IsolatedStorageFileStream(NAMEFILENAME, FileMode.Open, store);
 
                 BinaryReader r = new BinaryReader(list);
                 // A file that is empty or cut short makes ReadString throw EndOfStreamException,
@@ -233,27 +233,27 @@ namespace Presssure
                 }
             }
         }
-        public void HCSave2()
+        public void HCNameSave()
         {
           
             
-            // This follows the same delete-then-create order as Save2, but for the hard-mode
+            // This follows the same delete-then-create order as NameSave, but for the hard-mode
             // record-holder name.
             using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain())
             {
-                if (store.FileExists(HCSAVEFILENAME2))
+                if (store.FileExists(HCNAMEFILENAME))
                 {
-                    store.DeleteFile(HCSAVEFILENAME2);
+                    store.DeleteFile(HCNAMEFILENAME);
                 }
 
             }
             {
                 using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
-                using (FileStream file = store.OpenFile(HCSAVEFILENAME2, FileMode.Create))
+                using (FileStream file = store.OpenFile(HCNAMEFILENAME, FileMode.Create))
                 {
 
-                    // The length-prefixed string written here is read back by HCLoad2 using
+                    // The length-prefixed string written here is read back by HCNameLoad using
                     // ReadString.
                     BinaryWriter w = new BinaryWriter(file);
                     w.Write(HCHighName);
@@ -265,16 +265,16 @@ namespace Presssure
 
 
         }
-        public void HCLoad2()
+        public void HCNameLoad()
         {
             using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForDomain();
 
 
-            if (store.FileExists(HCSAVEFILENAME2))
+            if (store.FileExists(HCNAMEFILENAME))
             {
 
-                // As in Load2, the reader's Close releases the stream, also after a failed read.
-                IsolatedStorageFileStream list = new IsolatedStorageFileStream(HCSAVEFILENAME2, FileMode.Open, store);
+                // As in NameLoad, the reader's Close releases the stream, also after a failed read.
+                IsolatedStorageFileStream list = new IsolatedStorageFileStream(HCNAMEFILENAME, FileMode.Open, store);
 
                 BinaryReader r = new BinaryReader(list);
                 // An empty or truncated file throws here, and HCHighName then keeps its old value.
