@@ -140,9 +140,9 @@ namespace Presssure
 
                 // The stream is opened without a using block. Close on the reader releases it,
                 // also after a failed read.
-                IsolatedStorageFileStream list = new IsolatedStorageFileStream(NAMEFILENAME, FileMode.Open, store);
+                IsolatedStorageFileStream stream = new IsolatedStorageFileStream(NAMEFILENAME, FileMode.Open, store);
 
-                BinaryReader r = new BinaryReader(list);
+                BinaryReader r = new BinaryReader(stream);
                 // A file that is empty or cut short makes ReadString throw EndOfStreamException,
                 // and HighName then keeps its old value.
                 try
@@ -274,9 +274,9 @@ namespace Presssure
             {
 
                 // As in NameLoad, the reader's Close releases the stream, also after a failed read.
-                IsolatedStorageFileStream list = new IsolatedStorageFileStream(HCNAMEFILENAME, FileMode.Open, store);
+                IsolatedStorageFileStream stream = new IsolatedStorageFileStream(HCNAMEFILENAME, FileMode.Open, store);
 
-                BinaryReader r = new BinaryReader(list);
+                BinaryReader r = new BinaryReader(stream);
                 // An empty or truncated file throws here, and HCHighName then keeps its old value.
                 try
                 {
