@@ -724,17 +724,12 @@ namespace Presssure
 
         /// <summary>
         /// Each call builds a new Random from the given seed, so equal seeds give equal results;
-        /// this is why logic bumps seed for every box. AinMax is exclusive and must not be below
-        /// AinMin, or Next throws ArgumentOutOfRangeException.
+        /// this is why logic bumps seed for every box. max is exclusive and must not be below
+        /// min, or Next throws ArgumentOutOfRangeException.
         /// </summary>
-        public Int32 randomiser(Int32 AinMin, Int32 AinMax, Int32 seed)
+        public Int32 randomiser(Int32 min, Int32 max, Int32 seed)
         {
-            Int32 randomNumber;
-
-            Random ALookaRandom = new Random(seed);
-
-            randomNumber = ALookaRandom.Next(AinMin, AinMax);
-            return randomNumber;
+            return new Random(seed).Next(min, max);
         }
 
         /// <summary>

@@ -488,18 +488,13 @@ namespace Presssure
         }
 
         /// <summary>
-        /// Returns a value in [t, e), with e excluded. A new System.Random is built from p on each
-        /// call, so the same p always gives the same result. Callers must change the seed between
-        /// calls to get different values.
+        /// Returns a value in [min, max), with max excluded. A new System.Random is built from seed
+        /// on each call, so the same seed always gives the same result. Callers must change the
+        /// seed between calls to get different values.
         /// </summary>
-        public int randomiser(int t, int e, int p)
+        public int randomiser(int min, int max, int seed)
         {
-            int a;
-            // Seeding from p makes the output depend only on p.
-            System.Random rnd = new System.Random(p);
-            a = rnd.Next(t, e);
-            return a;
-
+            return new System.Random(seed).Next(min, max);
         }
 
         /// <summary>
