@@ -577,7 +577,7 @@ namespace Presssure
         /// Draws one frame of the whole game into the current render target (the 800-wide virtual
         /// screen). It also runs Controls, so input is processed at draw time.
         /// </summary>
-        protected void OldDraw(GameTime gameTime)
+        protected void DrawFrame(GameTime gameTime)
         {
             
 
@@ -748,7 +748,7 @@ namespace Presssure
 
             GraphicsDevice.SetRenderTarget(renderTarget);
 
-            OldDraw(gameTime);
+            DrawFrame(gameTime);
 
 
             GraphicsDevice.SetRenderTarget(null);
