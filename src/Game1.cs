@@ -85,7 +85,7 @@ namespace Presssure
         
 
         public bool PlayMusic = false;
-        public bool anotherswitch = true;
+        public bool SongNotStarted = true;
         public bool ShowMusicSwitch = true;
 
         public Song song;
@@ -612,13 +612,13 @@ namespace Presssure
                 SaveGamInst.Volume = (int)Menu.Volume;
             }
 
-            // anotherswitch makes Play run once. After that the song loops by itself.
-            if (PlayMusic && anotherswitch)
+            // SongNotStarted makes Play run once. After that the song loops by itself.
+            if (PlayMusic && SongNotStarted)
             {
 
                 MediaPlayer.Play(song);
                 MediaPlayer.IsRepeating = true;
-                anotherswitch = false;
+                SongNotStarted = false;
             }
 
             if (!ShowMusicSwitch || IsMediaPlayer)
