@@ -633,7 +633,7 @@ namespace Presssure
             // draws up to 800, and menus draw from 1000 on.
             if (Splash.shiprec3.X <= 10)
                 {
-                    Menu.setter();
+                    Menu.ParkSpinningNumbers();
                 }
 
 
@@ -659,13 +659,13 @@ namespace Presssure
 
                 if (Menu.MenuTick == 1)
                 {   
-                    Menu.menu1(sprite);
+                    Menu.TitleScreen(sprite);
 
                 }
 
                 if (Menu.MenuTick == 2)
                 {
-                    Menu.LoadBoxes(sprite);
+                    Menu.DrawBoxMenu(sprite);
                     Menu.DrawVolumeControl(sprite);
 
                 }
@@ -694,7 +694,7 @@ namespace Presssure
                     Menu.ObjectiveScreen(sprite);
                 }
 
-                Menu.Unlock2Func();
+                Menu.CountTrophies();
 
                 // The menu keeps rerolling LastNumber from the seed, so a game starts with a value
                 // from 1 to 9.

@@ -98,7 +98,7 @@ namespace Presssure
         /// Draws the title and the start prompt, raising the title alpha by 3 per call. It reaches
         /// 255 after 85 calls and then holds.
         /// </summary>
-        public void menu1(SpriteBatch spritebatch)
+        public void TitleScreen(SpriteBatch spritebatch)
         {
             Vector2 a = new Vector2(140, 100);
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
@@ -258,7 +258,7 @@ namespace Presssure
         /// Parks the first 50 spinning-number slots off screen so that SpinningNumbers respawns
         /// them with fresh random values.
         /// </summary>
-        public void setter()
+        public void ParkSpinningNumbers()
         {
             int i = 0;
 
@@ -276,7 +276,7 @@ namespace Presssure
         /// staggers their fade-in with coltick. coltick stops at 75, so everything here reaches its
         /// final state within 75 calls.
         /// </summary>
-        public void LoadBoxes(SpriteBatch SpriteBatch)
+        public void DrawBoxMenu(SpriteBatch SpriteBatch)
         {
 
             Tips(SpriteBatch);
@@ -420,8 +420,9 @@ namespace Presssure
             do
             {
                 // A number that has risen above the top is respawned below the screen at Y
-                // 450..999 and X 1..749, with a digit from 1..9 and a scale from 1..3. setter
-                // parks every slot at -500 so that all of them respawn on the first call.
+                // 450..999 and X 1..749, with a digit from 1..9 and a scale from 1..3.
+                // ParkSpinningNumbers parks every slot at -500 so that all of them respawn on the
+                // first call.
                 if (SpinVec[i].Y < -50)
                 {
                     SpinVec[i].Y = randomiser(450, 1000, seed);
@@ -766,7 +767,7 @@ namespace Presssure
         /// them. Call it after any Unlock flag changes; the colours and count do not follow the
         /// flags on their own.
         /// </summary>
-        public void Unlock2Func()
+        public void CountTrophies()
         {
 
             if (Unlock1)
