@@ -126,8 +126,8 @@ namespace Presssure
         
 
         public string HCname;
-        public bool hard2 = false;
-        public bool Normal2 = false;
+        public bool ShowHardUnlock = false;
+        public bool ShowNormalUnlock = false;
 
         public void DrawBoxes(SpriteBatch spritebatch)
         {
@@ -745,8 +745,8 @@ namespace Presssure
                 OneClicks = 0;
                 BombClick = 0;
                 ClickCount = 0;
-                hard2 = false;
-                Normal2 = false;
+                ShowHardUnlock = false;
+                ShowNormalUnlock = false;
                 AddLevelScore = true;
                 IntLevel = 1;
                 
@@ -953,18 +953,18 @@ namespace Presssure
                     LevelEndCol.B = (byte)255;
                     spritebatch.DrawString(font2, "Score " + score, OverLayVec, LevelEndCol);
 
-                    // hard2 must be worked out first, because Normal2 depends on it. The unlock
-                    // message shows at IntLevel 4, after clearing level 3: Normal is unlocked from
-                    // Easy, and Hard from Normal.
-                    if (IntLevel >= 1 && HardUnlocked != true && Normal == true) { hard2 = true; } else { hard2 = false; }
-                    if (IntLevel >= 1 && NormalUnlocked != true && Normal != true && !hard2) { Normal2 = true; } else { Normal2 = false; }
+                    // ShowHardUnlock must be worked out first, because ShowNormalUnlock depends on
+                    // it. The unlock message shows at IntLevel 4, after clearing level 3: Normal is
+                    // unlocked from Easy, and Hard from Normal.
+                    if (IntLevel >= 1 && HardUnlocked != true && Normal == true) { ShowHardUnlock = true; } else { ShowHardUnlock = false; }
+                    if (IntLevel >= 1 && NormalUnlocked != true && Normal != true && !ShowHardUnlock) { ShowNormalUnlock = true; } else { ShowNormalUnlock = false; }
                    
 
                     
                     if (UnlockColor.A < 248) { UnlockColor.A += 8; }
                     if (UnlockColor2.A < 248) { UnlockColor2.A += 8; }
 
-                    if(Normal2 == true && (IntLevel == 4 ) && Normal != true && Hard != true)
+                    if(ShowNormalUnlock == true && (IntLevel == 4 ) && Normal != true && Hard != true)
                     {
                         
                         OverLayVec.X = 30;
@@ -975,7 +975,7 @@ namespace Presssure
                         LevelEndCol.R = (byte)255;
                         spritebatch.DrawString(font2, "Normal mode unlocked ", OverLayVec, UnlockColor2);
                     }
-                    if (hard2 == true && (IntLevel == 4) && Normal == true && Hard != true)
+                    if (ShowHardUnlock == true && (IntLevel == 4) && Normal == true && Hard != true)
                     {
 
                         OverLayVec.X = 30;
