@@ -70,9 +70,9 @@ namespace Presssure
         public Texture2D Boom;
         public bool HardUnlocked = false;
         public bool NormalUnlocked = false;
-        private int[] GameTimer = new int[12];
+        private int[] BoxTimer = new int[12];
 
-        private int[] GameTimer2 = new int[12];
+        private int[] BoxInterval = new int[12];
 
         public SpriteFont font1, font2;
         private Vector2 Origin = new Vector2(12, 0);
@@ -395,15 +395,15 @@ namespace Presssure
                     // A fresh interval is drawn only when a box wraps, so each box climbs from 0
                     // to 10 at one pace. That pace is 90 to 119 frames per step on Easy, 60 to 89
                     // on Normal and 30 to 49 on Hard, each plus the 2 restart frames.
-                    if (Normal == true && Hard != true) { GameTimer2[a] = this.randomiser(60, 90, seed); }
-                    if (Hard == true && Normal != true) { GameTimer2[a] = this.randomiser(30, 50, seed); }
-                    if (Normal != true && Hard != true) { GameTimer2[a] = this.randomiser(90, 120, seed); }
+                    if (Normal == true && Hard != true) { BoxInterval[a] = this.randomiser(60, 90, seed); }
+                    if (Hard == true && Normal != true) { BoxInterval[a] = this.randomiser(30, 50, seed); }
+                    if (Normal != true && Hard != true) { BoxInterval[a] = this.randomiser(90, 120, seed); }
                     IntNumber[a]++;
 
 
                 }
                 // Ticking stops after game over, but the timers keep running.
-                if (GameTimer[a] == GameTimer2[a] && GameOver != true)
+                if (BoxTimer[a] == BoxInterval[a] && GameOver != true)
                 {
                     IntNumber[a]++;
                     NumberCol[a].A = 255;
@@ -411,15 +411,15 @@ namespace Presssure
 
 
 
-                // After a box ticks at GameTimer == GameTimer2, the next frame finds the timer one
-                // past the interval and restarts it from 0. A box therefore steps every GameTimer2
+                // After a box ticks at BoxTimer == BoxInterval, the next frame finds the timer one
+                // past the interval and restarts it from 0. A box therefore steps every BoxInterval
                 // + 2 frames: an interval of 90 means a step every 92 frames.
-                if (GameTimer[a] > GameTimer2[a])
+                if (BoxTimer[a] > BoxInterval[a])
                 {
-                    GameTimer[a] = -1;
+                    BoxTimer[a] = -1;
                 }
 
-                GameTimer[a]++;
+                BoxTimer[a]++;
 
                 a++;
             }

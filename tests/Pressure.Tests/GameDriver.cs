@@ -98,7 +98,7 @@ namespace Pressure.Tests
         /// </summary>
         public static int[] BoxTimers(GameplayScreen main)
         {
-            return (int[])typeof(GameplayScreen).GetField("GameTimer2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            return (int[])typeof(GameplayScreen).GetField("BoxInterval", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
         }
 
         /// <summary>
