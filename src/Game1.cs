@@ -1362,7 +1362,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1417,7 +1417,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1465,7 +1465,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1514,7 +1514,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1562,7 +1562,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1610,7 +1610,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1658,7 +1658,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1706,7 +1706,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1754,7 +1754,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1802,7 +1802,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1850,7 +1850,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 
@@ -1898,7 +1898,7 @@ namespace Presssure
                                     Main.BombClick += 1;
                                     Main.LastAnswerCorrect = 3;
                                     Main.TickAnimTick = 0;
-                                    Main.IntTimeLeft += BombPenalty;
+                                    Main.AnswersLeft += BombPenalty;
                                     Bombsound.Play();
                                     ResetNumbers();
 

@@ -32,7 +32,7 @@ namespace Presssure
         /// <summary>
         /// Correct answers still needed to finish the level.
         /// </summary>
-        public int IntTimeLeft = 5;
+        public int AnswersLeft = 5;
         public int IntLevel = 1;
         public int AnimTick;
        
@@ -442,8 +442,8 @@ namespace Presssure
                 this.GameOverScreen(spritebatch);
             }
 
-            // IntTimeLeft counts the correct answers left in the level; Correct lowers it from 5.
-            if (IntTimeLeft <= 0)
+            // AnswersLeft counts the correct answers left in the level; Correct lowers it from 5.
+            if (AnswersLeft <= 0)
             {
                 SetTarget.X += 5;
                 SetTarget.Y += 5;
@@ -476,10 +476,6 @@ namespace Presssure
             }
             TargetTimer++;
 
-            String IntTime = IntTimeLeft.ToString();
-
-
-            String IntTarget = intTarget.ToString();
             Vector2 TimeVec = new Vector2(35, 5);
 
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
@@ -488,11 +484,11 @@ namespace Presssure
                 if(TNLColor.A < 250){TNLColor.A += 10;}
                 if (LevelEndTick >= 327)
                 {
-                    spritebatch.DrawString(font2, "To next level: " + IntTime, new Vector2(30, 380), TNLColor);
+                    spritebatch.DrawString(font2, "To next level: " + AnswersLeft, new Vector2(30, 380), TNLColor);
                 }
             }
             TimeVec.X = 30;
-            spritebatch.DrawString(font1, "Target:" + IntTarget, TimeVec, NumBoxCol);
+            spritebatch.DrawString(font1, "Target:" + intTarget, TimeVec, NumBoxCol);
             TimeVec.X = 325;
             spritebatch.DrawString(font1, "Sum:" + Attempt, TimeVec, NumBoxCol);
             
@@ -605,7 +601,7 @@ namespace Presssure
                 TickAnimVec.X = TickOrCross.X;
                 TickAnimVec.Y = TickOrCross.Y;
                 LastAnswerCorrect = 1;
-                IntTimeLeft--;
+                AnswersLeft--;
 
                 
                 
@@ -778,7 +774,7 @@ namespace Presssure
             LevelEndCol2.A = 0;
             LevelEndCol3.A = 0;
             GameOver = false;
-            IntTimeLeft = 5;
+            AnswersLeft = 5;
             Attempt = 0;
             OverLayTick = 0;
             LevelEndTick = 0;

@@ -29,7 +29,7 @@ namespace Pressure.Tests
                 Assert.Equal(0, main.Attempt);
                 Assert.Equal(210, main.LevelScore);
                 Assert.InRange(main.BlockRec.Height, 120, 126);
-                Assert.Equal(4, main.IntTimeLeft);
+                Assert.Equal(4, main.AnswersLeft);
                 Assert.Equal(7, main.Bombrand);
                 Assert.Equal(30, main.ClickCount);
             }
@@ -71,7 +71,7 @@ namespace Pressure.Tests
                 Assert.Equal(0, main.Attempt);
                 Assert.Equal(8, main.Bombrand);
                 Assert.Equal(2, main.LastAnswerCorrect);
-                Assert.Equal(5, main.IntTimeLeft);
+                Assert.Equal(5, main.AnswersLeft);
                 Assert.Equal(0, main.LevelScore);
             }
         }
@@ -83,7 +83,7 @@ namespace Pressure.Tests
             using (Game1 game = GameDriver.Start())
             {
                 GameplayScreen main = GameDriver.Play(game, 80);
-                main.IntTimeLeft = 1;
+                main.AnswersLeft = 1;
                 main.LevelScore = 400;
                 main.ClickCount = 40;
                 main.intTarget = 7;
@@ -93,7 +93,7 @@ namespace Pressure.Tests
                 Assert.Equal(2, main.IntLevel);
                 Assert.Equal(2 * 470 - 50, main.score);
                 Assert.Equal(new Point(15, 20), main.SetTarget);
-                Assert.Equal(5, main.IntTimeLeft);
+                Assert.Equal(5, main.AnswersLeft);
             }
         }
 
