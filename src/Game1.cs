@@ -1356,7 +1356,7 @@ namespace Presssure
                             {
                                 // A bomb box adds BombPenalty to the time left, starts the shake,
                                 // clears every box and zeroes Attempt.
-                                if (Main.IntNumber[0] == Main.Bombrand)
+                                if (Main.IntNumber[0] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1411,7 +1411,7 @@ namespace Presssure
                             if (mousestate.Y > 40 && mousestate.Y < 150)
                             {
 
-                                if (Main.IntNumber[1] == Main.Bombrand)
+                                if (Main.IntNumber[1] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1459,7 +1459,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 40 && mousestate.Y < 150)
                             {
-                                if (Main.IntNumber[2] == Main.Bombrand)
+                                if (Main.IntNumber[2] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1508,7 +1508,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 40 && mousestate.Y < 150)
                             {
-                                if (Main.IntNumber[3] == Main.Bombrand)
+                                if (Main.IntNumber[3] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1556,7 +1556,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 160 && mousestate.Y < 270)
                             {
-                                if (Main.IntNumber[4] == Main.Bombrand)
+                                if (Main.IntNumber[4] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1604,7 +1604,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 160 && mousestate.Y < 270)
                             {
-                                if (Main.IntNumber[5] == Main.Bombrand)
+                                if (Main.IntNumber[5] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1652,7 +1652,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 160 && mousestate.Y < 270)
                             {
-                                if (Main.IntNumber[6] == Main.Bombrand)
+                                if (Main.IntNumber[6] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1700,7 +1700,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 160 && mousestate.Y < 270)
                             {
-                                if (Main.IntNumber[7] == Main.Bombrand)
+                                if (Main.IntNumber[7] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1748,7 +1748,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 280 && mousestate.Y < 400)
                             {
-                                if (Main.IntNumber[8] == Main.Bombrand)
+                                if (Main.IntNumber[8] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1796,7 +1796,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 280 && mousestate.Y < 400)
                             {
-                                if (Main.IntNumber[9] == Main.Bombrand)
+                                if (Main.IntNumber[9] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1844,7 +1844,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 280 && mousestate.Y < 400)
                             {
-                                if (Main.IntNumber[10] == Main.Bombrand)
+                                if (Main.IntNumber[10] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;
@@ -1892,7 +1892,7 @@ namespace Presssure
                         {
                             if (mousestate.Y > 280 && mousestate.Y < 400)
                             {
-                                if (Main.IntNumber[11] == Main.Bombrand)
+                                if (Main.IntNumber[11] == Main.BombNumber)
                                 {
                                     ShakeTick = 0;
                                     Main.BombClick += 1;

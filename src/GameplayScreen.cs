@@ -58,7 +58,7 @@ namespace Presssure
         /// 12 is above any value a box can hold, so no box shows a bomb until an answer copies
         /// LastNumber into this.
         /// </summary>
-        public int Bombrand = 12;
+        public int BombNumber = 12;
         public int Highscore = 50, HCHighscore = 50, NormalHighScore = 50;
 
         public Texture2D Block;
@@ -349,9 +349,9 @@ namespace Presssure
                 if ((IntNumber[a] < 11)) { spritebatch.DrawString(font2, StrNumber, NumbersVec[a], NumberCol[a], 0, Origin, 1, SpriteEffects.None, 0); }
 
 
-                // The box whose value equals Bombrand is overlaid with the bomb texture, with the
+                // The box whose value equals BombNumber is overlaid with the bomb texture, with the
                 // same pressed tint an ordinary box gets.
-                if (IntNumber[a] == Bombrand)
+                if (IntNumber[a] == BombNumber)
                 {
                     if (NumberBoxHit[a] == true)
                     {
@@ -585,7 +585,7 @@ namespace Presssure
                 CorrectSound.Play();
                 
                 // The value in LastNumber becomes the bomb value for the boxes.
-                Bombrand = LastNumber;
+                BombNumber = LastNumber;
                 // Points scale with the target: hitting 12 adds 120.
                 LevelScore += (intTarget * 10);
                 // A correct answer pushes the meter down 80 pixels, or 40 rise steps. DrawMeter
@@ -616,7 +616,7 @@ namespace Presssure
             if (IsWrong == true)
             {
                 WrongSound.Play();
-                Bombrand = LastNumber;
+                BombNumber = LastNumber;
                 Attempt = 0;
 
                 TickAnimTick = 0;
@@ -736,7 +736,7 @@ namespace Presssure
             // Reset
             if (GameOver == true)
             {
-                Bombrand = 12;
+                BombNumber = 12;
                 TNLColor.A = 0;
                 OneClicks = 0;
                 BombClick = 0;

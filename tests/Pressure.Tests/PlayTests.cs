@@ -30,7 +30,7 @@ namespace Pressure.Tests
                 Assert.Equal(210, main.LevelScore);
                 Assert.InRange(main.BlockRec.Height, 120, 126);
                 Assert.Equal(4, main.AnswersLeft);
-                Assert.Equal(7, main.Bombrand);
+                Assert.Equal(7, main.BombNumber);
                 Assert.Equal(30, main.ClickCount);
             }
         }
@@ -69,7 +69,7 @@ namespace Pressure.Tests
 
                 GameDriver.TapBox(game, 2);
                 Assert.Equal(0, main.Attempt);
-                Assert.Equal(8, main.Bombrand);
+                Assert.Equal(8, main.BombNumber);
                 Assert.Equal(2, main.LastAnswerCorrect);
                 Assert.Equal(5, main.AnswersLeft);
                 Assert.Equal(0, main.LevelScore);
@@ -105,7 +105,7 @@ namespace Pressure.Tests
             {
                 GameplayScreen main = GameDriver.Play(game, 80);
                 main.intTarget = 20;
-                main.Bombrand = 3;
+                main.BombNumber = 3;
                 for (int i = 0; i < 12; i++)
                 {
                     main.IntNumber[i] = 4;
