@@ -759,7 +759,7 @@ namespace Presssure
 
             sprite.Draw(Main.Block, new Rectangle(0, 0, 1280, 720), Color.Black);
 
-            sprite.Draw((Texture2D)renderTarget, ScreenSize, null, Color.White, 0.0f, new Vector2(0, 0),
+            sprite.Draw(renderTarget, ScreenSize, null, Color.White, 0.0f, new Vector2(0, 0),
                         SpriteEffects.None, 0);
 
             // ShakeTick is capped at 5000 so it cannot overflow. A bomb sets it to 0, which gives

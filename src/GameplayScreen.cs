@@ -300,22 +300,22 @@ namespace Presssure
                 // is handled by the fade below.
                 if (IntNumber[a] < 8)
                 {
-                    NumberCol[a].R = (byte)255;
-                    NumberCol[a].G = (byte)255;
-                    NumberCol[a].B = (byte)255;
+                    NumberCol[a].R = 255;
+                    NumberCol[a].G = 255;
+                    NumberCol[a].B = 255;
                 }
                 if (IntNumber[a] >= 8 && IntNumber[a] < 10)
                 {
-                    NumberCol[a].R = (byte)0;
-                    NumberCol[a].G = (byte)0;
-                    NumberCol[a].B = (byte)255;
+                    NumberCol[a].R = 0;
+                    NumberCol[a].G = 0;
+                    NumberCol[a].B = 255;
                 }
 
                 if (IntNumber[a] == 10)
                 {
-                    NumberCol[a].R = (byte)0;
-                    NumberCol[a].G = (byte)255;
-                    NumberCol[a].B = (byte)0;
+                    NumberCol[a].R = 0;
+                    NumberCol[a].G = 255;
+                    NumberCol[a].B = 0;
                 }
 
                 StrNumber = IntNumber[a].ToString();
@@ -528,11 +528,11 @@ namespace Presssure
 
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             // Each line is drawn twice, black then red 5 pixels lower, as a drop shadow.
-            colour2.R = (byte)0;
-            colour2.G = (byte)0;
-            colour2.B = (byte)0;
+            colour2.R = 0;
+            colour2.G = 0;
+            colour2.B = 0;
             spritebatch.DrawString(font2, "Game Over", MenuVec2, colour2);
-            colour2.R = (byte)255;
+            colour2.R = 255;
             MenuVec2 = new Vector2(120, 100);
             spritebatch.DrawString(font2, "Game Over", MenuVec2, colour2);
 
@@ -540,9 +540,9 @@ namespace Presssure
             MenuVec2.Y = 195;
             MenuVec2.X = 120;
 
-            colour2.R = (byte)0;
+            colour2.R = 0;
             spritebatch.DrawString(font2, "You Scored " + score.ToString(), MenuVec2, colour2);
-            colour2.R = (byte)255;
+            colour2.R = 255;
             MenuVec2.X = 120;
             MenuVec2.Y = 200;
             spritebatch.DrawString(font2, "You Scored " + score.ToString(), MenuVec2, colour2);
@@ -637,17 +637,17 @@ namespace Presssure
                 spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
-                OverLayCol.R = (byte)0;
+                OverLayCol.R = 0;
                 spritebatch.DrawString(font2, "Level " + IntLevel, OverLayVec, OverLayCol);
                 OverLayVec.Y = 105;
-                OverLayCol.R = (byte)255;
+                OverLayCol.R = 255;
                 spritebatch.DrawString(font2, "Level " + IntLevel, OverLayVec, OverLayCol);
 
                 OverLayVec.Y = 195;
-                OverLayCol2.R = (byte)0;
+                OverLayCol2.R = 0;
                 spritebatch.DrawString(font2, "Target " + intTarget, OverLayVec, OverLayCol2);
                 OverLayVec.Y = 200;
-                OverLayCol2.R = (byte)255;
+                OverLayCol2.R = 255;
                 spritebatch.DrawString(font2, "Target " + intTarget, OverLayVec, OverLayCol2);
 
                 spritebatch.End();
@@ -830,48 +830,48 @@ namespace Presssure
                     if (Hard != true && Normal != true)
                     {
                         spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                        LevelEndCol.R = (byte)0;
-                        LevelEndCol.R = (byte)0;
-                        LevelEndCol.G = (byte)0;
-                        LevelEndCol.B = (byte)0;
+                        LevelEndCol.R = 0;
+                        LevelEndCol.R = 0;
+                        LevelEndCol.G = 0;
+                        LevelEndCol.B = 0;
                         spritebatch.DrawString(font2, "Easy High Score:", OverLayVec, LevelEndCol);
                         OverLayVec.Y = 105;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, "Easy High Score:", OverLayVec, LevelEndCol);
 
                         OverLayVec.X = 110;
                         OverLayVec.Y = 185;
-                        LevelEndCol.R = (byte)0;
+                        LevelEndCol.R = 0;
                         spritebatch.DrawString(font2, Highscore.ToString(), OverLayVec, LevelEndCol);
                         OverLayVec.Y = 190;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, Highscore.ToString(), OverLayVec, LevelEndCol);
 
                         OverLayVec.X = 110;
                         OverLayVec.Y = 270;
-                        LevelEndCol.R = (byte)0;
+                        LevelEndCol.R = 0;
                         OverLayVec.Y = 275;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.End();
                     }
 
                     if (Hard != true && Normal == true)
                     {
                         spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                        LevelEndCol.R = (byte)0;
-                        LevelEndCol.G = (byte)0;
-                        LevelEndCol.B = (byte)0;
+                        LevelEndCol.R = 0;
+                        LevelEndCol.G = 0;
+                        LevelEndCol.B = 0;
                         spritebatch.DrawString(font2, "Normal High Score:", OverLayVec, LevelEndCol);
                         OverLayVec.Y = 105;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, "Normal High Score:", OverLayVec, LevelEndCol);
 
                         OverLayVec.X = 110;
                         OverLayVec.Y = 185;
-                        LevelEndCol.R = (byte)0;
+                        LevelEndCol.R = 0;
                         spritebatch.DrawString(font2, NormalHighScore.ToString(), OverLayVec, LevelEndCol);
                         OverLayVec.Y = 190;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, NormalHighScore.ToString(), OverLayVec, LevelEndCol);
                         spritebatch.End();
                     }
@@ -879,22 +879,22 @@ namespace Presssure
                     if (Hard == true && Normal != true)
                     {
                         spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                        LevelEndCol.R = (byte)0;
-                        LevelEndCol.G = (byte)0;
-                        LevelEndCol.B = (byte)0;
+                        LevelEndCol.R = 0;
+                        LevelEndCol.G = 0;
+                        LevelEndCol.B = 0;
                         spritebatch.DrawString(font2, "Hard High Score:", OverLayVec, LevelEndCol);
                         OverLayVec.Y = 105;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, "Hard High Score:", OverLayVec, LevelEndCol);
 
                         OverLayVec.X = 110;
                         OverLayVec.Y = 185;
                         OverLayVec.X = 110;
                         OverLayVec.Y = 185;
-                        LevelEndCol.R = (byte)0;
+                        LevelEndCol.R = 0;
                         spritebatch.DrawString(font2, HCHighscore.ToString(), OverLayVec, LevelEndCol);
                         OverLayVec.Y = 190;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, HCHighscore.ToString(), OverLayVec, LevelEndCol);
                         spritebatch.End();
                     }
@@ -909,44 +909,44 @@ namespace Presssure
                     spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
-                    LevelEndCol.R = (byte)0;
-                    LevelEndCol.G = (byte)0;
-                    LevelEndCol.B = (byte)0;
+                    LevelEndCol.R = 0;
+                    LevelEndCol.G = 0;
+                    LevelEndCol.B = 0;
                     spritebatch.DrawString(font2, "Level Score " + LevelScore, OverLayVec, LevelEndCol);
                     OverLayVec.Y = 15;
-                    LevelEndCol.R = (byte)255;
-                    LevelEndCol.G = (byte)0;
-                    LevelEndCol.B = (byte)0;
+                    LevelEndCol.R = 255;
+                    LevelEndCol.G = 0;
+                    LevelEndCol.B = 0;
                     spritebatch.DrawString(font2, "Level Score " + LevelScore, OverLayVec, LevelEndCol);
 
                     OverLayVec.Y = 105;
-                    LevelEndCol.R = (byte)0;
+                    LevelEndCol.R = 0;
                     spritebatch.DrawString(font2, "Level Bonus X" + IntLevel, OverLayVec, LevelEndCol);
                     OverLayVec.Y = 110;
-                    LevelEndCol.R = (byte)255;
-                    LevelEndCol.G = (byte)0;
-                    LevelEndCol.B = (byte)0;
+                    LevelEndCol.R = 255;
+                    LevelEndCol.G = 0;
+                    LevelEndCol.B = 0;
                     spritebatch.DrawString(font2, "Level Bonus X" + IntLevel, OverLayVec, LevelEndCol);
 
                     OverLayVec.Y = 195;
-                    LevelEndCol.R = (byte)0;
+                    LevelEndCol.R = 0;
                     spritebatch.DrawString(font2, "Click penalty- " + ClickCount, OverLayVec, LevelEndCol);
                     OverLayVec.Y = 200;
-                    LevelEndCol.R = (byte)255;
-                    LevelEndCol.G = (byte)0;
-                    LevelEndCol.B = (byte)0;
+                    LevelEndCol.R = 255;
+                    LevelEndCol.G = 0;
+                    LevelEndCol.B = 0;
                     spritebatch.DrawString(font2, "Click penalty- " + ClickCount, OverLayVec, LevelEndCol);
 
                     OverLayVec.Y = 285;
-                    LevelEndCol.R = (byte)0;
-                    LevelEndCol.G = (byte)0;
-                    LevelEndCol.B = (byte)0;
+                    LevelEndCol.R = 0;
+                    LevelEndCol.G = 0;
+                    LevelEndCol.B = 0;
                     spritebatch.DrawString(font2, "Score " + score, OverLayVec, LevelEndCol);
                     OverLayVec.Y = 290;
-                    LevelEndCol.R = (byte)255;
-                    LevelEndCol.R = (byte)99;
-                    LevelEndCol.G = (byte)169;
-                    LevelEndCol.B = (byte)255;
+                    LevelEndCol.R = 255;
+                    LevelEndCol.R = 99;
+                    LevelEndCol.G = 169;
+                    LevelEndCol.B = 255;
                     spritebatch.DrawString(font2, "Score " + score, OverLayVec, LevelEndCol);
 
                     // ShowHardUnlock must be worked out first, because ShowNormalUnlock depends on
@@ -965,10 +965,10 @@ namespace Presssure
                         
                         OverLayVec.X = 30;
                         OverLayVec.Y = 375;
-                        LevelEndCol.R = (byte)0;
+                        LevelEndCol.R = 0;
                         spritebatch.DrawString(font2, "Normal mode unlocked ", OverLayVec, UnlockColor);
                         OverLayVec.Y = 380;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, "Normal mode unlocked ", OverLayVec, UnlockColor2);
                     }
                     if (ShowHardUnlock == true && (IntLevel == 4) && Normal == true && Hard != true)
@@ -976,10 +976,10 @@ namespace Presssure
 
                         OverLayVec.X = 30;
                         OverLayVec.Y = 375;
-                        LevelEndCol.R = (byte)0;
+                        LevelEndCol.R = 0;
                         spritebatch.DrawString(font2, "Hard mode unlocked ", OverLayVec, Color.Black);
                         OverLayVec.Y = 380;
-                        LevelEndCol.R = (byte)255;
+                        LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, "Hard mode unlocked ", OverLayVec, Color.White);
                     }
                     
