@@ -176,7 +176,7 @@ namespace Presssure
             int i = 1;
             do
             {
-                Menu.PoemTex1[i] = Content.Load<Texture2D>((i) + "");
+                Menu.PoemTex1[i] = Content.Load<Texture2D>(i.ToString());
                 i++;
             } while (i < 15);
 
@@ -1344,8 +1344,7 @@ namespace Presssure
                     if (Main.OverLayTick > 327 && !Main.GameOver)
                     {
                         Main.ClickCount += 10;
-                        var myController = VibrateController.Default;
-                        myController.Start(TimeSpan.FromMilliseconds(30));
+                        VibrateController.Default.Start(TimeSpan.FromMilliseconds(30));
 
                         // The grid is 4 columns 150 px wide starting at x 20 (20, 170, 320, 470)
                         // and 3 rows (y 40–150, 160–270, 280–400). Box index is row*4 + column,
@@ -2085,12 +2084,7 @@ namespace Presssure
         private void CreateAd()
         {
 
-
-            var width = 480;
-            var height = 80;
-            var x = 0;
-            var y = 400;
-            bannerAd = AdGameComponent.Current.CreateAd("AD_UNIT_ID", new Rectangle(x, y, width, height), true);
+            bannerAd = AdGameComponent.Current.CreateAd("AD_UNIT_ID", new Rectangle(0, 400, 480, 80), true);
         }
 
         /// <summary>
