@@ -831,7 +831,6 @@ namespace Presssure
                     {
                         spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                         LevelEndCol.R = 0;
-                        LevelEndCol.R = 0;
                         LevelEndCol.G = 0;
                         LevelEndCol.B = 0;
                         spritebatch.DrawString(font2, "Easy High Score:", OverLayVec, LevelEndCol);
@@ -846,12 +845,6 @@ namespace Presssure
                         OverLayVec.Y = 190;
                         LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, Highscore.ToString(), OverLayVec, LevelEndCol);
-
-                        OverLayVec.X = 110;
-                        OverLayVec.Y = 270;
-                        LevelEndCol.R = 0;
-                        OverLayVec.Y = 275;
-                        LevelEndCol.R = 255;
                         spritebatch.End();
                     }
 
@@ -887,8 +880,6 @@ namespace Presssure
                         LevelEndCol.R = 255;
                         spritebatch.DrawString(font2, "Hard High Score:", OverLayVec, LevelEndCol);
 
-                        OverLayVec.X = 110;
-                        OverLayVec.Y = 185;
                         OverLayVec.X = 110;
                         OverLayVec.Y = 185;
                         LevelEndCol.R = 0;
@@ -943,7 +934,6 @@ namespace Presssure
                     LevelEndCol.B = 0;
                     spritebatch.DrawString(font2, "Score " + score, OverLayVec, LevelEndCol);
                     OverLayVec.Y = 290;
-                    LevelEndCol.R = 255;
                     LevelEndCol.R = 99;
                     LevelEndCol.G = 169;
                     LevelEndCol.B = 255;

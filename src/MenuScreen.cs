@@ -102,11 +102,7 @@ namespace Presssure
         {
             Vector2 a = new Vector2(140, 100);
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            // Only the final white RGB takes effect, and the alpha in colour2 carries over between
-            // calls.
-            colour2.R = 0;
-            colour2.G = 0;
-            colour2.B = 0;
+            // The alpha in colour2 carries over between calls.
             a.Y = 105;
             colour2.R = 255;
             colour2.G = 255;
@@ -506,8 +502,6 @@ namespace Presssure
         {
             Vector2 Tipvec = new Vector2(50, 2);
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            Tipvec.X = 10;
-            Tipvec.Y = 350;
             Tipvec.X = 575;
             Tipvec.Y = 350;
             spritebatch.DrawString(font1, "Music Vol ", Tipvec, col[3]);
