@@ -100,14 +100,14 @@ namespace Presssure
         /// </summary>
         public void TitleScreen(SpriteBatch spritebatch)
         {
-            Vector2 a = new Vector2(140, 100);
+            Vector2 TitleVec = new Vector2(140, 100);
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
             // The alpha in colour2 carries over between calls.
-            a.Y = 105;
+            TitleVec.Y = 105;
             colour2.R = 255;
             colour2.G = 255;
             colour2.B = 255;
-            spritebatch.Draw(TitleTex, a, colour2);
+            spritebatch.Draw(TitleTex, TitleVec, colour2);
             spritebatch.End();
             spritebatch.Begin();
             spritebatch.DrawString(font1, "Click to start", menuvec, colour1);
@@ -500,35 +500,35 @@ namespace Presssure
         /// </summary>
         public void DrawVolumeControl(SpriteBatch spritebatch)
         {
-            Vector2 Tipvec = new Vector2(50, 2);
+            Vector2 VolumeVec = new Vector2(50, 2);
             spritebatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            Tipvec.X = 575;
-            Tipvec.Y = 350;
-            spritebatch.DrawString(font1, "Music Vol ", Tipvec, col[3]);
-            Tipvec.Y = 380;
-            Tipvec.X = 610;
-            spritebatch.DrawString(font1, "<", Tipvec, col[3]);
-            Tipvec.X = 680;
-            spritebatch.DrawString(font1, ">", Tipvec, col[3]);
+            VolumeVec.X = 575;
+            VolumeVec.Y = 350;
+            spritebatch.DrawString(font1, "Music Vol ", VolumeVec, col[3]);
+            VolumeVec.Y = 380;
+            VolumeVec.X = 610;
+            spritebatch.DrawString(font1, "<", VolumeVec, col[3]);
+            VolumeVec.X = 680;
+            spritebatch.DrawString(font1, ">", VolumeVec, col[3]);
             // 10 has two digits, so it is shifted left to stay centred between the arrows.
             if (Volume == 10)
             {
-                Tipvec.X = 635;
+                VolumeVec.X = 635;
 
             }
             else
             {
-                Tipvec.X = 645;
+                VolumeVec.X = 645;
             }
             // When the game does not control the media player, a dash replaces the number, because
             // the volume is not the game's to show.
             if (MediaPlayer.GameHasControl == true)
             {
-                spritebatch.DrawString(font1, Volume + "", Tipvec, col[3]);
+                spritebatch.DrawString(font1, Volume + "", VolumeVec, col[3]);
             }
             else
             {
-                spritebatch.DrawString(font1, "-", Tipvec, col[3]);
+                spritebatch.DrawString(font1, "-", VolumeVec, col[3]);
             }
 
 
@@ -541,15 +541,15 @@ namespace Presssure
         /// </summary>
         public void MusicSwitch(SpriteBatch spritebatch)
         {
-            Vector2 Tipvec = new Vector2(50, 100);
+            Vector2 PromptVec = new Vector2(50, 100);
             spritebatch.Begin();
-            spritebatch.DrawString(font1, "Media Player already in use!", Tipvec, Color.White);
-            Tipvec.Y = 150;
-            spritebatch.DrawString(font1, "Would you like to switch to in game music?", Tipvec, Color.White);
-            Tipvec.Y = 200;
-            spritebatch.DrawString(font1, "Yes", Tipvec, Color.White);
-            Tipvec.X = 300;
-            spritebatch.DrawString(font1, "No", Tipvec, Color.White);
+            spritebatch.DrawString(font1, "Media Player already in use!", PromptVec, Color.White);
+            PromptVec.Y = 150;
+            spritebatch.DrawString(font1, "Would you like to switch to in game music?", PromptVec, Color.White);
+            PromptVec.Y = 200;
+            spritebatch.DrawString(font1, "Yes", PromptVec, Color.White);
+            PromptVec.X = 300;
+            spritebatch.DrawString(font1, "No", PromptVec, Color.White);
 
             spritebatch.End();
         }
@@ -569,7 +569,7 @@ namespace Presssure
         public void ObjectiveScreen(SpriteBatch spritebatch)
         {
 
-            Vector2 font3obj = new Vector2(40, 30);
+            Vector2 PoemTitleVec = new Vector2(40, 30);
             spritebatch.Begin(SpriteSortMode.Deferred,BlendState.NonPremultiplied);
 
             spritebatch.Draw(ExitTex, new Vector2(700, 400), Color.White);
@@ -631,33 +631,33 @@ namespace Presssure
             {
                 spritebatch.Draw(Lock, new Rectangle(15, 423, 16, 22), Color.Gray);
             }
-            spritebatch.DrawString(font1, "We Celebrate the Coming Birth", font3obj, UnlockCol1);
-            font3obj.Y = 60;
-            spritebatch.DrawString(font1, "One", font3obj, UnlockCol2);
-            font3obj.Y = 90;
-            spritebatch.DrawString(font1, "Being a kid is tough", font3obj, UnlockCol3);
-            font3obj.Y = 120;
-            spritebatch.DrawString(font1, "Twenty-one", font3obj, UnlockCol4);
-            font3obj.Y = 150;
-            spritebatch.DrawString(font1, "I Don't Expect You Soon to Love Me ", font3obj, UnlockCol5);
-            font3obj.Y = 180;
-            spritebatch.DrawString(font1, "I Promise You My Innocence ", font3obj, UnlockCol6);
-            font3obj.Y = 210;
-            spritebatch.DrawString(font1, "Marriage, as a Choice, Requires Choices", font3obj, UnlockCol7);
-            font3obj.Y = 240;
-            spritebatch.DrawString(font1, "Behold the Mother with Her Newborn Child", font3obj, UnlockCol8);
-            font3obj.Y = 270;
-            spritebatch.DrawString(font1, "Our Love Has Slowly Gone Downhill ", font3obj, UnlockCol9);
-            font3obj.Y = 300;
-            spritebatch.DrawString(font1, "Love was not enough for us", font3obj, UnlockCol10);
-            font3obj.Y = 330;
-            spritebatch.DrawString(font1, "Hardly a Day Goes By", font3obj, UnlockCol11);
-            font3obj.Y = 360;
-            spritebatch.DrawString(font1, "When Life Becomes a Sea of Pain", font3obj, UnlockCol12);
-            font3obj.Y = 390;
-            spritebatch.DrawString(font1, "Can't You See? Don't You Care", font3obj, UnlockCol13);
-            font3obj.Y = 420;
-            spritebatch.DrawString(font1, "Dear Son", font3obj, UnlockCol14);
+            spritebatch.DrawString(font1, "We Celebrate the Coming Birth", PoemTitleVec, UnlockCol1);
+            PoemTitleVec.Y = 60;
+            spritebatch.DrawString(font1, "One", PoemTitleVec, UnlockCol2);
+            PoemTitleVec.Y = 90;
+            spritebatch.DrawString(font1, "Being a kid is tough", PoemTitleVec, UnlockCol3);
+            PoemTitleVec.Y = 120;
+            spritebatch.DrawString(font1, "Twenty-one", PoemTitleVec, UnlockCol4);
+            PoemTitleVec.Y = 150;
+            spritebatch.DrawString(font1, "I Don't Expect You Soon to Love Me ", PoemTitleVec, UnlockCol5);
+            PoemTitleVec.Y = 180;
+            spritebatch.DrawString(font1, "I Promise You My Innocence ", PoemTitleVec, UnlockCol6);
+            PoemTitleVec.Y = 210;
+            spritebatch.DrawString(font1, "Marriage, as a Choice, Requires Choices", PoemTitleVec, UnlockCol7);
+            PoemTitleVec.Y = 240;
+            spritebatch.DrawString(font1, "Behold the Mother with Her Newborn Child", PoemTitleVec, UnlockCol8);
+            PoemTitleVec.Y = 270;
+            spritebatch.DrawString(font1, "Our Love Has Slowly Gone Downhill ", PoemTitleVec, UnlockCol9);
+            PoemTitleVec.Y = 300;
+            spritebatch.DrawString(font1, "Love was not enough for us", PoemTitleVec, UnlockCol10);
+            PoemTitleVec.Y = 330;
+            spritebatch.DrawString(font1, "Hardly a Day Goes By", PoemTitleVec, UnlockCol11);
+            PoemTitleVec.Y = 360;
+            spritebatch.DrawString(font1, "When Life Becomes a Sea of Pain", PoemTitleVec, UnlockCol12);
+            PoemTitleVec.Y = 390;
+            spritebatch.DrawString(font1, "Can't You See? Don't You Care", PoemTitleVec, UnlockCol13);
+            PoemTitleVec.Y = 420;
+            spritebatch.DrawString(font1, "Dear Son", PoemTitleVec, UnlockCol14);
 
             // PoemNumber indexes PoemTex1 directly. The array has 15 slots and titles use 1..14,
             // so slot 0 is never read, because 0 means no poem is open.
