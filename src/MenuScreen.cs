@@ -323,12 +323,12 @@ namespace Presssure
             if (coltick >= 51)
             {
 
-                SpriteBatch.DrawString(font2, "Normal", fontvec, UnlockCol);
+                SpriteBatch.DrawString(font2, "Normal", fontvec, NormalLabelCol);
             }
             fontvec.Y = 231;
             if (coltick >= 61)
             {
-                SpriteBatch.DrawString(font2, "Hard", fontvec, Unlock2Col);
+                SpriteBatch.DrawString(font2, "Hard", fontvec, HardLabelCol);
 
             }
             fontvec.Y = 332;
@@ -371,14 +371,14 @@ namespace Presssure
             // NormalUnlocked shows on the next call.
             if (HardUnlocked == true)
             {
-                Unlock2Col = Color.Black;
+                HardLabelCol = Color.Black;
             }
             if(HardUnlocked==false)
             {
                 // LockRec is shared by both lock icons and reassigned just before each draw, so
                 // the Hard and Normal blocks must each set it.
                 LockRec = new Rectangle(330, 255, 30, 50);
-                Unlock2Col = Color.Gray;
+                HardLabelCol = Color.Gray;
                 if (coltick >= 61)
                 {
                     SpriteBatch.Draw(Lock, LockRec, Color.Black);
@@ -388,13 +388,13 @@ namespace Presssure
 
             if (NormalUnlocked == true)
             {
-                UnlockCol = Color.Black;
+                NormalLabelCol = Color.Black;
 
             }
             if(NormalUnlocked==false)
             {
                 LockRec = new Rectangle(385, 155, 30, 50);
-                UnlockCol = Color.Gray;
+                NormalLabelCol = Color.Gray;
                 if (coltick >= 51)
                 {
                     SpriteBatch.Draw(Lock, LockRec, Color.Black);
@@ -913,8 +913,8 @@ namespace Presssure
         public float[] Rotate = new float[60];
         public float[] SpinZoom = new float[60];
         public int seed = 200;
-        public Color UnlockCol = Color.Black;
-        public Color Unlock2Col = Color.Black;
+        public Color NormalLabelCol = Color.Black;
+        public Color HardLabelCol = Color.Black;
         public float Volume = 10;
 
         /// <summary>
