@@ -171,12 +171,12 @@ namespace Presssure
         /// </summary>
         protected override void LoadContent()
         {
-            // Loads the assets named "1" to "14" into PoemTex1[1..14]. Slot 0 is never filled, so
+            // Loads the assets named "1" to "14" into PoemTex[1..14]. Slot 0 is never filled, so
             // the array needs at least 15 entries.
             int i = 1;
             do
             {
-                Menu.PoemTex1[i] = Content.Load<Texture2D>(i.ToString());
+                Menu.PoemTex[i] = Content.Load<Texture2D>(i.ToString());
                 i++;
             } while (i < 15);
 

@@ -38,7 +38,7 @@ namespace Presssure
         public int TrophyCount14 = 0;
         public int PoemNumber = 0;
         public String LockedString = "";
-        public Texture2D[] PoemTex1 = new Texture2D[15];
+        public Texture2D[] PoemTex = new Texture2D[15];
         public Color PoemColor = new Color(255, 255, 255, 0);
         public bool Unlock1 = false;
         public bool Unlock2 = false;
@@ -659,12 +659,12 @@ namespace Presssure
             PoemTitleVec.Y = 420;
             spritebatch.DrawString(font1, "Dear Son", PoemTitleVec, UnlockCol14);
 
-            // PoemNumber indexes PoemTex1 directly. The array has 15 slots and titles use 1..14,
+            // PoemNumber indexes PoemTex directly. The array has 15 slots and titles use 1..14,
             // so slot 0 is never read, because 0 means no poem is open.
             if (PoemNumber > 0)
             {
                 
-                spritebatch.Draw(PoemTex1[PoemNumber], new Vector2(0, 0), PoemColor);
+                spritebatch.Draw(PoemTex[PoemNumber], new Vector2(0, 0), PoemColor);
                 if (PoemColor.A < 250)
                 {
                     PoemColor.A += 4;
