@@ -379,7 +379,7 @@ namespace Presssure
 
 
 
-            MenuControls();
+            KeyControls();
             
             base.Update(gameTime);
             
@@ -389,7 +389,7 @@ namespace Presssure
 
         }
 
-        private void MenuControls()
+        private void KeyControls()
         {
             MouseState mouseState = Mouse.GetState();
 
